@@ -318,6 +318,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
         {
             using (StreamWriter sw = new StreamWriter(sSaveFileName, false, System.Text.Encoding.Default))
             {
+                sw.NewLine = "\r\n";  //ヘッダの終わりはCRLF（読み込み側はCRLFでヘッダを区切る）
                 int i = this.Rows.Count;
 
                 //ヘッダ
