@@ -364,7 +364,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
 		/// <param name="dPartition">パレットカラーのレンジ</param>
 		private int GetColorRange(double dValue, double dPartition)
 		{
-			int iReturnVal = (int)(dValue / dPartition) - 1;
+			int iReturnVal = (int)(dValue / dPartition);
 			if (iReturnVal > 127)
 			{
 				iReturnVal = 127;

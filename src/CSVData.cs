@@ -133,6 +133,11 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
                 string sLine = string.Empty;
                 while ((sLine = csReader.ReadLine()) != null)
                 {
+                    //空行はレコードではないので読み飛ばす
+                    if (sLine.Length == 0)
+                    {
+                        continue;
+                    }
                     sRecord = sLine.Split(cDelimiter);
                     m_csAllData.AddRecord(sRecord);
                     m_csRiverInfo[sRecord[1]] = sRecord[2];

@@ -35,16 +35,17 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
 		public void DrawColor()
 		{
 			Bitmap csBitmap = new Bitmap(picLegend.Size.Width, picLegend.Size.Height);
+			if (picLegend.Image != null) picLegend.Image.Dispose();
 			picLegend.Image = csBitmap;
 			
 			using (Graphics g = Graphics.FromImage(picLegend.Image))
 			{
-				float fHeight = picLegend.Height / 128;
+				float fHeight = picLegend.Height / 128f;
 				// 128段階の色を描画
 				for (int ii = 1; ii <= 128; ii++)
 				{
 					// 始点
-					float fYPos = picLegend.Height - picLegend.Height / 128 * ii;
+					float fYPos = picLegend.Height - picLegend.Height / 128f * ii;
 
 					m_csBrush.Color = m_csColorCollection[ii - 1];
 					g.FillRectangle(m_csBrush, 0, fYPos, picLegend.Width, fHeight);

@@ -140,7 +140,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
                 }
             }
 
-            double dValue = m_csData.Keys[0];
+            double dValue = m_csData.Count > 0 ? m_csData.Keys[0] : dMin;
             while (dValue > dMin)
             {
                 dValue -= 0.1;
@@ -151,7 +151,8 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
                 csData.Add(dValue, null);
             }
 
-            dValue = csData.Keys[csData.Count - 1];
+            //データが1件も無い場合は埋めずに空のまま返す
+            dValue = csData.Count > 0 ? csData.Keys[csData.Count - 1] : dMax;
             while (dValue < dMax)
             {
                 dValue += 0.1;

@@ -83,6 +83,12 @@ namespace PollutionLoad.Tests
                 int[] iDrawn = csSurfaces.Select(CountDarkPixels).ToArray();
                 Assert.All(new[] { 0, 1, 2, 4 }, i => Assert.True(iDrawn[i] > iBlank[i] + 300, string.Format("graph {0}: {1} -> {2}", i, iBlank[i], iDrawn[i])));
                 Assert.True(iDrawn[3] <= iBlank[3]);
+
+                // 河川より上流だけの距離範囲では、段階色に何も描かない
+                TestSupport.Find<TextBox>(csForm, "txtDistanceMin").Text = "10";
+                TestSupport.Find<TextBox>(csForm, "txtDistanceMax").Text = "20";
+                TestSupport.Find<Button>(csForm, "btnDraw").PerformClick();
+                Assert.Equal(Color.White.ToArgb(), csBar.GetPixel(csBar.Width / 2, csBar.Height / 2).ToArgb());
                 csForm.Close();
             }
         }
