@@ -55,10 +55,11 @@ namespace PollutionLoad.Tests
         public void RecordWithTooFewColumnsIsRefusedWithItsMessageButABlankLineIsSkipped()
         {
             string sPath = Path.GetTempFileName();
-            File.WriteAllText(sPath, File.ReadAllText(TestSupport.DataPath("pollution-load.csv"), Encoding.UTF8) + "\r\n", Encoding.UTF8);
+            string sText = File.ReadAllText(TestSupport.DataPath("pollution-load.csv"), Encoding.UTF8);
+            File.WriteAllText(sPath, sText + "\r\n", Encoding.UTF8);
             Assert.Equal(2, Read(sPath).GetRiverInfo().Count);
 
-            string[] sLines = File.ReadAllText(TestSupport.DataPath("pollution-load.csv"), Encoding.UTF8).Split(new[] { "\r\n" }, StringSplitOptions.None);
+            string[] sLines = sText.Split(new[] { "\r\n" }, StringSplitOptions.None);
             File.WriteAllText(sPath, sLines[0] + "\r\n" + sLines[1] + "\r\n1,1,本川,下流ブロック\r\n", Encoding.UTF8);
 
             Exception ex = Assert.Throws<Exception>(() => new CSVData().ReadCsvData(sPath));
