@@ -96,7 +96,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
 		/// </summary>
 		private void InitializeEachGraphics()
 		{
-			m_csEachGraphics = new Graphics[3];
+			m_csEachGraphics = new Graphics[GRAPH_NUM];
 			for (int ii = 0; ii < GRAPH_NUM; ii++)
 			{
 				PictureBox csTarget = (PictureBox)m_csAllControls["picGraph" + (ii + 1)];
@@ -119,7 +119,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
 		/// </summary>
 		private void CreateColorPalette()
 		{
-			m_csColorCollection = new Color[128];
+			m_csColorCollection = new Color[HysAddinPollutionLoadScreenDefine.COLOR_RANGE_NUM];
 
 			for (int ii = 0; ii < 32; ii++)
 			{
@@ -146,7 +146,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
 		/// </summary>
 		private void CreateColorLegend()
 		{
-			for (int ii = 0; ii < 3; ii++)
+			for (int ii = 0; ii < GRAPH_NUM; ii++)
 			{
 				ColorLegend csEachLegend = new ColorLegend(m_csColorCollection);
 				csEachLegend.Name = "ctrLegend" + (ii + 1);
@@ -225,7 +225,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
 			lblData2.Visible = false;
 			lblData3.Visible = false;
 
-			for (int ii = 0; ii < 3; ii++)
+			for (int ii = 0; ii < GRAPH_NUM; ii++)
 			{
 				m_csEachGraphics[ii].Clear(Color.White);
 				// 凡例
@@ -340,7 +340,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
 				fDrawBaseYPos = NO_INTERPOLATE_ITEM_HEIGHT / 2f;
 			}
 
-			double dPaletteRange = (double)(dRangeMax - dRangeMin) / 128;
+			double dPaletteRange = (double)(dRangeMax - dRangeMin) / HysAddinPollutionLoadScreenDefine.COLOR_RANGE_NUM;
 			for (int ii = 0; ii < iCount; ii++)
 			{
 				if (!csData.Values[iRangeStart + ii].HasValue)

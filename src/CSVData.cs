@@ -234,7 +234,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
 
                 //各項目ごとに内挿値計算
                 Dictionary<string, double[]> csInterpolatedData = new Dictionary<string, double[]>();
-                int iNumerrator = (int)System.Math.Round(dDistanceDifference / 0.1);
+                int iNumerrator = (int)System.Math.Round(dDistanceDifference / HysAddinPollutionLoadScreenDefine.INTERPOLATE_PITCH);
 
                 for (int j = 0; j < m_csDataHeaderInfo.Count; j++)
                 {

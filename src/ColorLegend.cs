@@ -25,7 +25,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
 
 			InitializeComponent();
 
-			m_csLabel = new Label[4];
+			m_csLabel = new Label[HysAddinPollutionLoadScreenDefine.LEGEND_LABEL_NUM];
 			AddLabel();
 		}
 
@@ -40,12 +40,12 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
 			
 			using (Graphics g = Graphics.FromImage(picLegend.Image))
 			{
-				float fHeight = picLegend.Height / 128f;
+				float fHeight = picLegend.Height / (float)HysAddinPollutionLoadScreenDefine.COLOR_RANGE_NUM;
 				// 128段階の色を描画
-				for (int ii = 1; ii <= 128; ii++)
+				for (int ii = 1; ii <= HysAddinPollutionLoadScreenDefine.COLOR_RANGE_NUM; ii++)
 				{
 					// 始点
-					float fYPos = picLegend.Height - picLegend.Height / 128f * ii;
+					float fYPos = picLegend.Height - picLegend.Height / (float)HysAddinPollutionLoadScreenDefine.COLOR_RANGE_NUM * ii;
 
 					m_csBrush.Color = m_csColorCollection[ii - 1];
 					g.FillRectangle(m_csBrush, 0, fYPos, picLegend.Width, fHeight);
@@ -58,7 +58,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
 		/// </summary>
 		private void AddLabel()
 		{
-			for (int ii = 0; ii < 4; ii++)
+			for (int ii = 0; ii < HysAddinPollutionLoadScreenDefine.LEGEND_LABEL_NUM; ii++)
 			{
 				m_csLabel[ii] = new Label();
 				m_csLabel[ii].Location = new Point(25, this.Height - 32 * (ii + 1) + 10);
@@ -88,7 +88,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
 				return;
 			}
 
-			for (int ii = 0; ii < 4; ii++)
+			for (int ii = 0; ii < HysAddinPollutionLoadScreenDefine.LEGEND_LABEL_NUM; ii++)
 			{
 				string sText = string.Format("{0, 6:0.#}～  {1}", m_dRange[ii], sUnit);
 				m_csLabel[ii].Text = sText;

@@ -92,7 +92,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
             for (int i = 0; i < iZoneInfoColumnCount; i++)
             {
                 DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
-                column.Name = sZoneInfoColumns[i, 2];
+                column.Name = sZoneInfoColumns[i, (int)PollutionLoadData.enumColumn.PhysicalName];
                 column.Width = 85;
                 column.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 dgvData.Columns.Add(column);

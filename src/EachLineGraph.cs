@@ -12,8 +12,8 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
 		{
 			InitializeComponent();
 
-			m_csPlotSurface = new NPlot.Windows.PlotSurface2D[3];
-			for (int ii = 0; ii < 3; ii++)
+			m_csPlotSurface = new NPlot.Windows.PlotSurface2D[HysAddinPollutionLoadScreenDefine.GRAPH_NUM];
+			for (int ii = 0; ii < HysAddinPollutionLoadScreenDefine.GRAPH_NUM; ii++)
 			{
 				m_csPlotSurface[ii] = new NPlot.Windows.PlotSurface2D();
 				this.Controls.Add(m_csPlotSurface[ii]);
@@ -26,7 +26,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
 		public void AdjustGraphSize()
 		{
 			//グラフサイズ
-			int iHeight = this.Parent.Size.Height / 3;
+			int iHeight = this.Parent.Size.Height / HysAddinPollutionLoadScreenDefine.GRAPH_NUM;
 			int iWidth = this.Parent.Size.Width;
 
 			for (int ii = 0; ii < m_csPlotSurface.Length; ii++)

@@ -136,7 +136,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
                 if (Utility.IsInterpolateNecessary(sItemName))    
                 {
                     //内挿値
-                    if(csZoneInfo.Values[i].ZoneNo == "9999")
+                    if(csZoneInfo.Values[i].ZoneNo == HysAddinPollutionLoadScreenDefine.INTERPOLATED_ZONE_NO)
                     {
                         // 線グラフを含めて一番下流の端のみ描画する。
                         if (i == 0)

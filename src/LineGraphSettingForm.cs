@@ -85,7 +85,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
         private void btnApply_Click(object sender, EventArgs e)
         {
             //データ3まで(固定)
-            for (int i = 0; i < 3; ++i)
+            for (int i = 0; i < HysAddinPollutionLoadScreenDefine.GRAPH_NUM; ++i)
             {
                 //色を設定
                 Label label = m_csAllControls[string.Format("lblLineColor{0}", i + 1)] as Label;

@@ -158,7 +158,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
             double dSurvey;
             for (int i = 0; i < colNum; i++) //区間項目出力
             {
-                if (m_sZoneInfoColumn[i, 1].Equals("System.Double"))
+                if (m_sZoneInfoColumn[i, (int)enumColumn.DataType].Equals("System.Double"))
                 {
                     if (double.TryParse(sList[i],out dSurvey))
                     {
@@ -202,7 +202,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
                         dr[csHeaderInfo.ColumnPhysicalName] = System.Math.Round(csInterpolatedData[csHeaderInfo.ColumnPhysicalName][i], SIGNIFICANT_DIGIT);
                     }
                 }
-                dr["zone_no"] = "9999";
+                dr["zone_no"] = HysAddinPollutionLoadScreenDefine.INTERPOLATED_ZONE_NO;
                 dr["river_no"] = RiverNo;
                 dr["from_end"] = System.Math.Round((dDistanceFromEndStart) + (dDistanceDifference / iNum * i), SIGNIFICANT_DIGIT);
 
@@ -231,7 +231,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
                 }
             }
 
-            int iNum = (int)System.Math.Round((double)this.Rows[0]["from_end"] / 0.1);        //内挿数計算
+            int iNum = (int)System.Math.Round((double)this.Rows[0]["from_end"] / HysAddinPollutionLoadScreenDefine.INTERPOLATE_PITCH);        //内挿数計算
             double dInterval = (double)this.Rows[0]["from_end"] / iNum;                 //内挿間隔  
             for (int i = (iNum - 1); i >= 0; i--)
             {
@@ -248,7 +248,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
                         dr[sHeaderNo] = System.Math.Round(dValueZero, SIGNIFICANT_DIGIT);
                     }
                 }
-                dr["zone_no"] = "9999";
+                dr["zone_no"] = HysAddinPollutionLoadScreenDefine.INTERPOLATED_ZONE_NO;
                 dr["river_no"] = RiverNo;
                 double dDistanceFromEnd;
                 dDistanceFromEnd = System.Math.Round(dInterval * i, SIGNIFICANT_DIGIT);
@@ -330,12 +330,12 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
                     string line = string.Empty;
                     for (int j = 0; j < m_sZoneInfoColumn.GetLength(0); j++)
                     {
-                        string colName = m_sZoneInfoColumn[j, 0];
+                        string colName = m_sZoneInfoColumn[j, (int)enumColumn.LogicalName];
                         if (DBNull.Value.Equals(this.Rows[i][colName]))
                         {
                             line += ",";
                         }
-                        else if (m_sZoneInfoColumn[j, 1] == "System.Double")
+                        else if (m_sZoneInfoColumn[j, (int)enumColumn.DataType] == "System.Double")
                         {
                             double val;
                             if (double.TryParse(this.Rows[i][colName].ToString(),out val))

@@ -143,7 +143,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
             double dValue = m_csData.Count > 0 ? m_csData.Keys[0] : dMin;
             while (dValue > dMin)
             {
-                dValue -= 0.1;
+                dValue -= HysAddinPollutionLoadScreenDefine.INTERPOLATE_PITCH;
                 if (dValue < dMin)
                 {
                     break;
@@ -155,7 +155,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
             dValue = csData.Count > 0 ? csData.Keys[csData.Count - 1] : dMax;
             while (dValue < dMax)
             {
-                dValue += 0.1;
+                dValue += HysAddinPollutionLoadScreenDefine.INTERPOLATE_PITCH;
                 if (dValue > dMax)
                 {
                     break;
