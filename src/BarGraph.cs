@@ -321,7 +321,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
 			RectangleF csClipBounds = csGraphics.VisibleClipBounds;
 
 			int iCount = csData.Count - 1;
-			float fOneOfHeight = csClipBounds.Height / (float)iCount;
+			float fOneOfHeight = csClipBounds.Height / iCount;
 			float fDrawBaseYPos = 0;
 
 			csGraphics.Clear(Color.White);
@@ -340,7 +340,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
 				fDrawBaseYPos = NO_INTERPOLATE_ITEM_HEIGHT / 2f;
 			}
 
-			double dPaletteRange = (double)(dRangeMax - dRangeMin) / HysAddinPollutionLoadScreenDefine.COLOR_RANGE_NUM;
+			double dPaletteRange = (dRangeMax - dRangeMin) / HysAddinPollutionLoadScreenDefine.COLOR_RANGE_NUM;
 			for (int ii = 0; ii < iCount; ii++)
 			{
 				if (!csData.Values[iRangeStart + ii].HasValue)
@@ -352,7 +352,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
 				fYPos = fYPos - fDrawBaseYPos;
 				fYPos = fYPos < 0 ? 0 : fYPos;
 
-				int iColorNo = GetColorRange((double)csData.Values[iRangeStart + ii].Value - dRangeMin, dPaletteRange);
+				int iColorNo = GetColorRange(csData.Values[iRangeStart + ii].Value - dRangeMin, dPaletteRange);
 				m_csGraphPaintBrush.Color = m_csColorCollection[iColorNo];
 				csGraphics.FillRectangle(m_csGraphPaintBrush, 0, fYPos, csClipBounds.Width, fRectHeight);
 			}

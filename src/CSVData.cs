@@ -285,7 +285,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
             double[] daValue = new double[iNum];
             for (int i = 0; i < iNum; i++)
             {
-                daValue[i] = dCurrent + ((dNext - dCurrent) / iNum) * (double)i;
+                daValue[i] = dCurrent + ((dNext - dCurrent) / iNum) * i;
             }
             return daValue;
         }
@@ -301,9 +301,9 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
             while (csReader.Peek() >= 0)
             {
                 Char cCharacter = (char)csReader.Read();
-                if (cCharacter == '\x0D' && (UInt16)csReader.Peek() == 0x0A)
+                if (cCharacter == '\x0D' && csReader.Peek() == 0x0A)
                 {
-                    cCharacter = (char)csReader.Read(); ;
+                    csReader.Read();
                     break;
                 }
                 sLine += cCharacter.ToString();

@@ -192,7 +192,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
             for (int i = 0; i < iCount; i++)
             {
                 float yValue, xValue;
-                yValue = csData.Values[i] == null ? 0f : (float)(double)csData.Values[i];
+                yValue = csData.Values[i] == null ? 0f : (float)csData.Values[i];
                 if (String.IsNullOrEmpty(csZoneInfo.Values[i].BasePointNo))
                 {
                     continue;           //基点No無しはグラフ化しない

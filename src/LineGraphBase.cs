@@ -130,7 +130,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
             for (int i = 0; i < iCount; i++)
             {
                 float xValue = (float)csData.Keys[i];
-                float yValue = csData.Values[i] == null ? 0f : (float)(double)csData.Values[i];
+                float yValue = csData.Values[i] == null ? 0f : (float)csData.Values[i];
 
                 //内挿が必要な項目
                 if (Utility.IsInterpolateNecessary(sItemName))    

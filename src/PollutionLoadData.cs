@@ -298,7 +298,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
             for (int i = 0, iCount = this.Rows.Count; i < iCount; i++)
             {
                 ZoneInfo csZone = new ZoneInfo();
-                csZone.ZoneNo = this.Rows[i]["zone_no"].ToString(); ;
+                csZone.ZoneNo = this.Rows[i]["zone_no"].ToString();
                 csZone.BasePointNo = this.Rows[i]["base_point_no"].ToString();
                 csZone.BasePointName = this.Rows[i]["base_point_name"].ToString();
                 csZone.Comment = this.Rows[i]["comment"].ToString();

@@ -68,7 +68,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
 
                 if (val < result && val.HasValue)
                 {
-                    result = (double)val.Value;
+                    result = val.Value;
                 }
             }
 
@@ -93,7 +93,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
 
                 if (val > result && val.HasValue)
                 {
-                    result = (double)val.Value;
+                    result = val.Value;
                 }
             }
 
