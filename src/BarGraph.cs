@@ -130,14 +130,14 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
 
 			for (int ii = 0; ii < 32; ii++)
 			{
-				int iBLueNum = ii * 8;
-				m_csColorCollection[ii + 32] = Color.FromArgb(255, iBLueNum, 255, 0);
+				int iRedNum = ii * 8;
+				m_csColorCollection[ii + 32] = Color.FromArgb(255, iRedNum, 255, 0);
 			}
 
 			for (int ii = 0; ii < 64; ii++)
 			{
-				int iRedNum = (256 - 1) - ((256 / 64) * ii);
-				m_csColorCollection[ii + 64] = Color.FromArgb(255, 255, iRedNum, 0);
+				int iGreenNum = (256 - 1) - ((256 / 64) * ii);
+				m_csColorCollection[ii + 64] = Color.FromArgb(255, 255, iGreenNum, 0);
 			}
 		}
 

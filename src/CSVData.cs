@@ -234,7 +234,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
 
                 //各項目ごとに内挿値計算
                 Dictionary<string, double[]> csInterpolatedData = new Dictionary<string, double[]>();
-                int iNumerrator = (int)System.Math.Round(dDistanceDifference / HysAddinPollutionLoadScreenDefine.INTERPOLATE_PITCH);
+                int iInterpolateNum = (int)System.Math.Round(dDistanceDifference / HysAddinPollutionLoadScreenDefine.INTERPOLATE_PITCH);
 
                 for (int j = 0; j < m_csDataHeaderInfo.Count; j++)
                 {
@@ -253,12 +253,12 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
                         dValueNext = (double)csEachRiverData.Rows[i + 1][sItemNo];
                     }
 
-                    csInterpolatedData[sItemNo] = CalculateInterValue(dValueCurrent, dValueNext, dDistanceDifference, iNumerrator);
+                    csInterpolatedData[sItemNo] = CalculateInterValue(dValueCurrent, dValueNext, dDistanceDifference, iInterpolateNum);
                 }
 
                 double dDistanceFromEnd = (double)csEachRiverData.Rows[i]["from_end"];
 
-                csEachRiverDataAfterInterpolated.AddInterRecord(csInterpolatedData, iNumerrator, dDistanceFromEnd, dDistanceDifference);
+                csEachRiverDataAfterInterpolated.AddInterRecord(csInterpolatedData, iInterpolateNum, dDistanceFromEnd, dDistanceDifference);
             }
 
             //最終データ
