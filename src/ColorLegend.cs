@@ -45,7 +45,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
 				for (int ii = 1; ii <= HysAddinPollutionLoadScreenDefine.COLOR_RANGE_NUM; ii++)
 				{
 					// 始点
-					float fYPos = picLegend.Height - picLegend.Height / (float)HysAddinPollutionLoadScreenDefine.COLOR_RANGE_NUM * ii;
+					float fYPos = picLegend.Height - fHeight * ii;
 
 					m_csBrush.Color = m_csColorCollection[ii - 1];
 					g.FillRectangle(m_csBrush, 0, fYPos, picLegend.Width, fHeight);
