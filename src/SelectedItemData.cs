@@ -140,7 +140,7 @@ namespace CommonMP.HYSSOP.OptionImpl.HSAddin.PollutionLoad
                 }
             }
 
-            double dValue = m_csData.Count > 0 ? m_csData.Keys[0] : dMin;
+            double dValue = m_csData.Keys[0];
             while (dValue > dMin)
             {
                 dValue -= HysAddinPollutionLoadScreenDefine.INTERPOLATE_PITCH;
